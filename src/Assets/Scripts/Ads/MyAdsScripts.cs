@@ -1,0 +1,12 @@
+using GoogleMobileAds;
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+	public enum Gender
+	{
+		Unknown=0,
+		Male,
+		Female
+	};
+}

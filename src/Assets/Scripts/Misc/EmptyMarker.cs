@@ -1,0 +1,5 @@
+internal class EmptyMarker {
+
+	public EmptyMarker () {
+	}
+}
