@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		public virtual string name { get; set; }
 		internal bool destroyed;
 
 		static Object Alive(Object o) => o is null || o.destroyed ? null : o;
@@ -94,6 +94,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
+		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public Transform transform => gameObject.transform;
 		public Renderer renderer => GetComponent<Renderer>();
 		public Light light => GetComponent<Light>();
@@ -144,12 +145,15 @@ namespace UnityEngine
 			activeSelf = value;
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public Component AddComponent(Type componentType)
 		{
-			T c = new T { gameObject = this, name = name };
+			var c = (Component)Activator.CreateInstance(componentType);
+			c.gameObject = this;
 			components.Add(c);
 			return c;
 		}
+
+		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
 		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
