@@ -114,3 +114,155 @@ public class JobTests
 		Assert.True(Engine.quit);
 	}
 }
+
+public class GameJobTests
+{
+	[Fact]
+	public void J5_SceneTwoRoutesToTheGameOrTheMenu()
+	{
+		Play.Start(false, "frames 501");
+		PlayerPrefs.SetInt("tutorialPoint", 1);
+		Play.Run("click Go");
+		Assert.Contains("scene 3 Game", Play.Run("frames 1"));
+		Assert.Equal(0, PlayerPrefs.GetInt("tutorialPoint"));
+		Play.Run("frames 5", "click _ButtonMenu");
+		Assert.Equal(2, PlayerPrefs.GetInt("LoadScene"));
+		Assert.EndsWith("scene 2 LoadScreenAd\nscene 1 Menu\n", Play.Run("frames 1").Replace("\r", ""));
+	}
+
+	[Fact]
+	public void J6_TheBallSpawnsWaitsRollsAndJumps()
+	{
+		Play.ToGame(2);
+		Assert.NotNull(Play.Find("Level2(Clone)"));
+		Assert.Null(Play.Find("Level1(Clone)"));
+		Transform camera = GameObject.FindGameObjectWithTag("MainCamera").transform;
+		Assert.Equal(-13f, camera.position.z);
+		Assert.Equal(11.5f, Play.Find("Enemy1").transform.position.y);
+		Transform ball = Play.Ball;
+		Assert.Contains(ball.renderer.material.name, new[] { "Red", "Green", "Orange", "Blue" });
+		Assert.Equal(1, PlayerPrefs.GetInt("currentAttemptFirstTry"));
+		Assert.Contains("Attempt : 1", GUI.labels);
+		Play.Run("frames 80");
+		Assert.Equal(-75f, ball.position.x);
+		Assert.Equal(0f, ball.position.y);
+		Play.Run("frames 5");
+		Assert.True(ball.position.x > -75f);
+		Play.Run("mouse down", "frames 5", "mouse up");
+		Assert.True(ball.position.y > 1f);
+		Play.Run("frames 40");
+		Assert.Equal(0f, ball.position.y);
+		Assert.InRange(camera.position.x - ball.position.x, 2.7f, 3f);
+		Play.Run("frames 60");
+		Assert.Equal(0.5f, Play.Find("Enemy1").transform.position.y);
+	}
+
+	[Fact]
+	public void J6_LevelFiveTurnsTheCameraOverAndShowsTheChosenBall()
+	{
+		Play.Start(false, "frames 501");
+		PlayerPrefs.SetInt("BallNumber", 4);
+		Play.Run("click LevelRight", "click LevelRight", "click LevelRight", "click LevelRight", "click Go", "frames 102");
+		Assert.Equal(13f, GameObject.FindGameObjectWithTag("MainCamera").transform.position.z);
+		Assert.NotNull(Play.Find("BallModel4"));
+		Assert.Null(Play.Find("BallModel0"));
+	}
+
+	[Fact]
+	public void J7_DyingShowsTheProgressAndBringsANewBall()
+	{
+		Play.ToGame(1);
+		Play.Run("frames 150");
+		float x = Play.Ball.position.x;
+		Color colour = Play.Ball.renderer.material.color;
+		Play.Run("hit Enemy1");
+		Assert.Null(Play.Ball);
+		Assert.Equal(colour, GameObject.FindGameObjectWithTag("Particle").particleSystem.startColor);
+		int progress = (int)System.Math.Round((x + 75f) / (25f + 75f) * 100f);
+		Assert.Equal(progress, PlayerPrefs.GetInt("Progress"));
+		Play.Run("frames 20");
+		Assert.True(Play.Find("DeathSound").audio.isPlaying);
+		Assert.Equal("Progress: " + progress + " %", Play.Text("ProgressLabel"));
+		Assert.True(Play.Find("ProgressPanel").transform.localPosition.y < 768f);
+		Play.Run("frames 79");
+		Assert.Null(Play.Ball);
+		Play.Run("frames 1");
+		Assert.NotNull(Play.Ball);
+		Assert.Null(GameObject.FindGameObjectWithTag("Particle"));
+		Assert.Equal(2, PlayerPrefs.GetInt("currentAttemptTutorial"));
+		Play.Run("frames 90", "hit Enemy1", "frames 150");
+		Assert.Equal(progress, PlayerPrefs.GetInt("Progress"));
+		Assert.True(Play.Find("ProgressPanel").transform.localPosition.y > 768f);
+	}
+
+	[Fact]
+	public void J8_FinishingRaisesThePlatformAndRestoreLoadsTheNextLevel()
+	{
+		Play.ToGame(1);
+		Play.Run("frames 100", "hit Finish 14");
+		Assert.True(Play.Find("Platform").transform.position.y > 0f);
+		Assert.Null(Play.Ball.parent);
+		Play.Run("hit Finish", "frames 30");
+		Assert.Equal(Play.Find("Platform").transform, Play.Ball.parent);
+		Assert.True(Play.Ball.position.y > 1f);
+		Assert.True(Play.Find("PauseBarPanel").transform.localPosition.y <= 0f);
+		Assert.Equal(100, PlayerPrefs.GetInt("Progress"));
+		Assert.Equal(1, PlayerPrefs.GetInt("bestAttempt"));
+		Assert.Equal(0, PlayerPrefs.GetInt("currentAttemptTutorial"));
+		Assert.Contains("scene 2 LoadScreenAd", Play.Run("click _ButtonRestore"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Level"));
+		Assert.Contains("scene 3 Game", Play.Run("frames 2"));
+		Assert.NotNull(Play.Find("Level2(Clone)"));
+	}
+
+	[Fact]
+	public void J9_TheTutorialCheckpointMovesTheSpawn()
+	{
+		Play.ToGame(1);
+		Play.Run("frames 100");
+		Assert.False(Play.Find("Background").audio.isPlaying);
+		Play.Run("hit CheckPoint");
+		Assert.Equal(1, PlayerPrefs.GetInt("tutorialPoint"));
+		Assert.True(Play.Find("Background").audio.isPlaying);
+		Play.Run("hit Enemy1", "frames 100");
+		Assert.Equal(new Vector3(-10f, 1.5f, 0f), Play.Ball.position);
+		Play.Run("frames 2");
+		Assert.True(Play.Ball.position.x > -10f);
+	}
+
+	[Fact]
+	public void J10_PauseRestoreRestartAndMenu()
+	{
+		Play.ToGame(1);
+		Play.Run("frames 100", "key Escape", "frames 40");
+		Assert.True(Play.Find("PauseBarPanel").transform.localPosition.y <= 0f);
+		float x = Play.Ball.position.x;
+		Play.Run("frames 10");
+		Assert.Equal(x, Play.Ball.position.x);
+		Play.Run("click _ButtonRestore", "frames 2");
+		Assert.True(Play.Find("Background").audio.isPlaying);
+		Assert.True(Play.Ball.position.x > x);
+		Play.Run("click _ButtonPause", "frames 1");
+		Assert.False(Play.Find("Background").audio.isPlaying);
+		Play.Run("click _ButtonRestart");
+		Assert.Null(Play.Ball);
+		Play.Run("frames 100");
+		Assert.NotNull(Play.Ball);
+		Assert.Equal(-75f, Play.Ball.position.x);
+		Play.Run("key Escape");
+		Assert.Contains("scene 2 LoadScreenAd", Play.Run("key Escape"));
+		Assert.Equal(2, PlayerPrefs.GetInt("LoadScene"));
+		Assert.Contains("scene 1 Menu", Play.Run("frames 1"));
+	}
+
+	[Fact]
+	public void J11_FullScreenPlacesTheGameButtonsAgain()
+	{
+		Play.ToGame(1);
+		Play.Run("key Space", "frames 1");
+		Assert.Equal(1080f, Play.Find("ProgressPanel").transform.localPosition.y);
+		Assert.Equal(1080f, Play.Find("PauseBarPanel").transform.localPosition.y);
+		Assert.Equal(-855f, Play.Find("_ButtonPause").transform.localPosition.x);
+		Assert.Equal(-1920f / 2.1f, Play.Find("SoundButton").GetComponent<GUITexture>().pixelInset.x);
+	}
+}
