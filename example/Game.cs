@@ -56,6 +56,15 @@ public static class Game
 			Input.SetMouseButton(name == "down");
 			Frames(1);
 			break;
+		case "tap" when target != null && target.GetComponent<GUITexture>() != null:
+			Rect inset = target.GetComponent<GUITexture>().pixelInset;
+			Vector3 p = target.transform.position;
+			Input.mousePosition = new Vector3(p.x * Screen.width + inset.x + inset.width / 2f, p.y * Screen.height + inset.y + inset.height / 2f, 0f);
+			Input.SetMouseButton(true);
+			Frames(1);
+			Input.SetMouseButton(false);
+			Frames(1);
+			break;
 		case "key" when Enum.TryParse(name, true, out KeyCode key):
 			Input.PressKey(key);
 			Frames(1);

@@ -11,6 +11,11 @@ public static class Scenes
 	public static void Build(int level)
 	{
 		switch (level) {
+		case 0 when mobile:
+			Make("LoadOnce", 0f, 0f, typeof(LoadOnce));
+			Make("Title", 0.5f, 0.5f, typeof(GUITexture), typeof(TitleMobileController)).GetComponent<GUITexture>().color = new Color(1f, 1f, 1f, 0f);
+			Make("Background", 0.5f, 0.5f, typeof(GUITexture), typeof(BgController));
+			break;
 		case 0:
 			LoadScreen();
 			break;
@@ -103,6 +108,34 @@ public static class Scenes
 		Child(balls, "BallRight", 150f, 0f, typeof(ChoseBallButtonRight));
 
 		Make("FullScreen", 0f, 0f, typeof(FullScreenMenu));
+		if (mobile) {
+			MobileMenu();
+		}
+	}
+
+	static GUITexture Texture(string name, float x, float y, params Type[] components)
+	{
+		GameObject g = Make(name, x, y, components);
+		return g.GetComponent<GUITexture>() ?? g.AddComponent<GUITexture>();
+	}
+
+	// The mobile build's GUITexture menu: the buttons slide in from the right, the level buttons and
+	// Cancel from the left, the credits bar drops from the top; none overlaps another where it stops.
+	static void MobileMenu()
+	{
+		Texture("DarkNess", 0f, 0f, typeof(DarknesController)).pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
+		Make("MenuController", 0f, 0f, typeof(FullMenuController));
+		Texture("ButtonStart", 1f, 0.55f, typeof(ButtonsMovement));
+		Texture("ButtonCreatedBy", 1f, 0.4f, typeof(ButtonsCreatedBy));
+		Texture("ButtonExit", 1f, 0.25f, typeof(ButtonsExit));
+		Texture("BarCreatedBy", 0.2f, 1.2f, typeof(BarCreatedBy)).pixelInset = new Rect(0f, 0f, Screen.width / 3f, Screen.height / 3f);
+		Texture("ChooseLevel", -0.4f, 0.88f, typeof(ChooseLevelMove));
+		float y = 0.86f;
+		foreach (Type level in new[] { typeof(Tutorial), typeof(FirstTry), typeof(GoingUp), typeof(TikiTak), typeof(Underground), typeof(LastJump) }) {
+			Texture(level == typeof(Underground) ? "UnderGround" : level.Name, -0.4f, y -= 0.11f, level);
+		}
+		Texture("Cancel", -0.4f, 0.05f, typeof(CancelScript));
+		Texture("MobileTitle", 0.55f, 0.8f, typeof(TitleScript)).pixelInset = new Rect(0f, 0f, Screen.width / 2.5f, Screen.height / 7f);
 	}
 
 	static void Game()
@@ -158,6 +191,12 @@ public static class Scenes
 		Make("FullScreen", 0f, 0f, typeof(FullScreenGameScene));
 		Make("Light", 0f, 10f, typeof(Light), typeof(ChangeLight));
 		Make("Stars", 0f, 0f, typeof(ParticleSystem), typeof(ParticleScript));
+		if (mobile) {
+			Make("PauseMenu", 0.5f, 0.5f);
+			Texture("ButtonPause", 0.5f, 0.5f, typeof(ButtonPause));
+			Texture("ButtonResume", 0.5f, 0.5f, typeof(ButtonResume));
+			Texture("ButtonMenu", 0.5f, 0.5f, typeof(ButtonMenu));
+		}
 	}
 
 	// Level n runs from x = -75 to its finish at x = 25 n, enemies every 30 units along the way.

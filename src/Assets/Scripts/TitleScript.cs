@@ -27,7 +27,7 @@ public class TitleScript : MonoBehaviour
     {
         if (Input.GetMouseButtonUp(0) && guiTexture.HitTest(Input.mousePosition))
         {
-
+            changePosOne = true;
         }
 
         if (changePosOne)
