@@ -115,8 +115,7 @@ public static class Scenes
 
 	static GUITexture Texture(string name, float x, float y, params Type[] components)
 	{
-		GameObject g = Make(name, x, y, components);
-		return g.GetComponent<GUITexture>() ?? g.AddComponent<GUITexture>();
+		return Make(name, x, y, components).AddComponent<GUITexture>();
 	}
 
 	// The mobile build's GUITexture menu: the buttons slide in from the right, the level buttons and
