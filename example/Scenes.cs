@@ -67,6 +67,8 @@ public static class Scenes
 		Make("MenuCamera", 0f, 0f, typeof(MenuCameraController));
 		Make("BackGroundFullScreen", 0f, 0f, typeof(FullScreenScript));
 		Make("MenuTitle", 0f, 250f, typeof(TitleScale), typeof(MoveTitle)).tag = "Title";
+		Make("RotateLeft", -400f, 250f, typeof(RotateLeft));
+		Make("RotateRight", 400f, 250f, typeof(RotateRight));
 
 		GameObject panel = Make("MainButtonsPanel", 0f, 0f);
 		GameObject start = null;

@@ -95,6 +95,8 @@ public class JobTests
 		PlayerPrefs.SetInt("Sound", 2);
 		Play.Run("frames 6");
 		Assert.True(AudioListener.pause);
+		Assert.True(Play.Find("RotateLeft").transform.rotation.z > 0f);
+		Assert.True(Play.Find("RotateRight").transform.rotation.z < 0f);
 		Play.Run("click ButtonLogo", "frames 50");
 		Assert.True(Play.Find("ButtonLogo").transform.localPosition.x < 600f);
 		Assert.Contains("ExternalEval window.open('http://developer-blog.example/", Play.Run("click ButtonLogo"));
