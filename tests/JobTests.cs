@@ -95,6 +95,7 @@ public class JobTests
 		PlayerPrefs.SetInt("Sound", 2);
 		Play.Run("frames 6");
 		Assert.True(AudioListener.pause);
+		Assert.Equal(200f, Play.Find("Start").transform.localScale.x);
 		Assert.True(Play.Find("RotateLeft").transform.rotation.z > 0f);
 		Assert.True(Play.Find("RotateRight").transform.rotation.z < 0f);
 		Play.Run("click ButtonLogo", "frames 50");

@@ -61,7 +61,7 @@ public class CharacterControll : MonoBehaviour
 		
 		}
 		else {
-			transform.rotation = new Quaternion(0f,0f,0f,0f);		
+			transform.rotation = new Quaternion(0f,0f,0f,1f);		
 		}	
 		pauseController.PlayerInstantinated();
 		textController.PlayerInstantinated();		

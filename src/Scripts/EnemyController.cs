@@ -47,7 +47,7 @@ public class EnemyController : MonoBehaviour
 	        }
 		}
 		if (camera.transform.position.x < cameraPosition.x) {
-			if (transform.localPosition.y != maxPosition.y) {
+			if (transform.position.y != maxPosition.y) {
 				myTransform.position = maxPosition;			
 			}
 		}

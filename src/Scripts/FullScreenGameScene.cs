@@ -34,7 +34,7 @@ public class FullScreenGameScene : MonoBehaviour
 
 	void ResolutionChanged ()
 	{
-		if (Screen.width != currentResolution.x) {
+		if (Screen.width != currentResolution.x || Screen.height != currentResolution.y) {
 			RecalculatePosition();
 			currentResolution = new Vector2(Screen.width,Screen.height);
 		}

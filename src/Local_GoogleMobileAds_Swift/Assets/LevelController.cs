@@ -242,6 +242,7 @@ public class LevelController : MonoBehaviour {
 		
 		if(currentLevel == 6){
 			PlayerPrefs.SetInt("currentAttemptLastJump", currentAttempt);
+			currentAttemptLastJump = currentAttempt;
 		}
 	
 	}
@@ -330,6 +331,7 @@ public class LevelController : MonoBehaviour {
 		
 		if(currentLevel == 6){
 			PlayerPrefs.SetInt("currentAttemptLastJump", currentAttempt);
+			currentAttemptLastJump = currentAttempt;
 		}
 	
 	}

@@ -11,7 +11,7 @@ public class MainButtonScale : MonoBehaviour
 
 	public void RecalculateScale()
 	{
-		transform.localScale = new Vector3 (Screen.currentResolution.width / 100 * 20, Screen.height / 100 * 12, transform.localScale.z);
+		transform.localScale = new Vector3 (Screen.width / 100 * 20, Screen.height / 100 * 12, transform.localScale.z);
 		box.GetComponent<BoxCollider>().size = transform.localScale;
 	}
 	

@@ -33,7 +33,7 @@ public class MoveProgress : MonoBehaviour {
 
 	void MoveBar (){
 		if (moveBarDown){
-			transform.localPosition = new Vector3 (transform.position.x, transform.localPosition.y - 10, transform.position.z);
+			transform.localPosition = new Vector3 (transform.localPosition.x, transform.localPosition.y - 10, transform.localPosition.z);
 			if (transform.localPosition.y < Screen.height / 100 * 45){
 				moveBarDown = false;
 				moveBarUp = true;
@@ -42,7 +42,7 @@ public class MoveProgress : MonoBehaviour {
 		if (moveBarUp){
 			timer -= 1;
 			if (timer <= 0){
-				transform.localPosition = new Vector3 (transform.position.x, transform.localPosition.y + 15, transform.position.z);
+				transform.localPosition = new Vector3 (transform.localPosition.x, transform.localPosition.y + 15, transform.localPosition.z);
 				if (transform.localPosition.y > startPosition.y){
 					moveBarUp = false;
 					timer = 130;

@@ -37,6 +37,7 @@ using UnityEngine;
             }
             if (moveBack) {
                 transform.position -= new Vector3(0.02f, 0, 0);
+                startMovement = false;
                 if (transform.position.x <= startPosition.x) {
                     moveBack = false;
                     startMovement = false;
