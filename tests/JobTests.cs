@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// One test a job of ../shared/JOBS.md, through the example's scenes and the commands a user types.
+// One test for each thing the game does, through the example's scenes and the commands a user types.
 public class JobTests
 {
 	[Fact]
-	public void J1_OpeningPlaysTheIntroAndLoadsTheMenu()
+	public void OpeningPlaysTheIntroAndLoadsTheMenu()
 	{
 		Play.Start(false, "frames 1");
 		Assert.Equal(1000, PlayerPrefs.GetInt("bestAttemptLastJump"));
@@ -36,7 +36,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J2_ChooseALevelShowsItsBestAndGoesToTheGame()
+	public void ChooseALevelShowsItsBestAndGoesToTheGame()
 	{
 		Play.Start(false, "frames 501");
 		PlayerPrefs.SetInt("progressBestGoingUp", 40);
@@ -65,7 +65,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J3_ChooseABallSavesAnOpenBallOnly()
+	public void ChooseABallSavesAnOpenBallOnly()
 	{
 		Play.Start(false, "frames 501", "click Ball", "frames 120");
 		Assert.True(Play.Find("ChoseBallPanel").transform.localPosition.y <= 76.8f);
@@ -89,7 +89,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J4_MenuButtonsAndFullScreen()
+	public void MenuButtonsAndFullScreen()
 	{
 		Play.Start(false, "frames 500");
 		PlayerPrefs.SetInt("Sound", 2);
@@ -121,7 +121,7 @@ public class JobTests
 public class GameJobTests
 {
 	[Fact]
-	public void J5_SceneTwoRoutesToTheGameOrTheMenu()
+	public void SceneTwoRoutesToTheGameOrTheMenu()
 	{
 		Play.Start(false, "frames 501");
 		PlayerPrefs.SetInt("tutorialPoint", 1);
@@ -134,7 +134,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J6_TheBallSpawnsWaitsRollsAndJumps()
+	public void TheBallSpawnsWaitsRollsAndJumps()
 	{
 		Play.ToGame(2);
 		Assert.NotNull(Play.Find("Level2(Clone)"));
@@ -161,7 +161,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J6_LevelFiveTurnsTheCameraOverAndShowsTheChosenBall()
+	public void LevelFiveTurnsTheCameraOverAndShowsTheChosenBall()
 	{
 		Play.Start(false, "frames 501");
 		PlayerPrefs.SetInt("BallNumber", 4);
@@ -172,7 +172,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J7_DyingShowsTheProgressAndBringsANewBall()
+	public void DyingShowsTheProgressAndBringsANewBall()
 	{
 		Play.ToGame(1);
 		Play.Run("frames 150");
@@ -199,7 +199,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J8_FinishingRaisesThePlatformAndRestoreLoadsTheNextLevel()
+	public void FinishingRaisesThePlatformAndRestoreLoadsTheNextLevel()
 	{
 		Play.ToGame(1);
 		Play.Run("frames 100", "hit Finish 14");
@@ -219,7 +219,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J9_TheTutorialCheckpointMovesTheSpawn()
+	public void TheTutorialCheckpointMovesTheSpawn()
 	{
 		Play.ToGame(1);
 		Play.Run("frames 100");
@@ -234,7 +234,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J10_PauseRestoreRestartAndMenu()
+	public void PauseRestoreRestartAndMenu()
 	{
 		Play.ToGame(1);
 		Play.Run("frames 100", "key Escape", "frames 40");
@@ -259,7 +259,7 @@ public class GameJobTests
 	}
 
 	[Fact]
-	public void J11_FullScreenPlacesTheGameButtonsAgain()
+	public void FullScreenPlacesTheGameButtonsAgain()
 	{
 		Play.ToGame(1);
 		Play.Run("key Space", "frames 1");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J12-J14 of ../shared/JOBS.md: the mobile build, started with --mobile and driven by taps.
+// The mobile build, started with --mobile and driven by taps.
 public class MobileJobTests
 {
 	static GUITexture Texture(string name) => Play.Find(name).GetComponent<GUITexture>();
@@ -16,7 +16,7 @@ public class MobileJobTests
 	}
 
 	[Fact]
-	public void J12_TheTitleFadesAndHandsOverToTheMenu()
+	public void TheTitleFadesAndHandsOverToTheMenu()
 	{
 		Play.Start(true, "frames 1");
 		Assert.Equal(new Rect(-960f, -540f, 1920f * 1.001f, 1080f * 1.01f), Texture("Background").pixelInset);
@@ -32,7 +32,7 @@ public class MobileJobTests
 	}
 
 	[Fact]
-	public void J13_TheMobileMenuChoosesALevel()
+	public void TheMobileMenuChoosesALevel()
 	{
 		ToMenu();
 		Play.Run("frames 70");
@@ -63,7 +63,7 @@ public class MobileJobTests
 	}
 
 	[Fact]
-	public void J14_TheMobileGameButtons()
+	public void TheMobileGameButtons()
 	{
 		ToMenu();
 		Play.Run("frames 70", "tap ButtonStart", "frames 70", "tap Tutorial", "frames 200");
