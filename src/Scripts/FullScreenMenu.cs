@@ -6,7 +6,7 @@ public class FullScreenMenu : MonoBehaviour
 
 	private GameObject choseBallPanel;
 	private ChoseBallPanelMovement choseBallPanelMovementController;
-	private GameObject choseLevelMovement;
+	private GameObject choseLevelPanel;
 	private ChoseLevelPanelMovement choseLevelPanelMovementController;
 	private GameObject mainButtonsPanel;
 	private MainButtonsMovement mainButtonsMovementController;
@@ -56,8 +56,8 @@ public class FullScreenMenu : MonoBehaviour
 		}			
 		
 		if (choseLevelPanelMovementController == null) {
-			choseLevelMovement = GameObject.Find("ChoseLevelPanel");
-			choseLevelPanelMovementController = choseLevelMovement.GetComponent<ChoseLevelPanelMovement>();
+			choseLevelPanel = GameObject.Find("ChoseLevelPanel");
+			choseLevelPanelMovementController = choseLevelPanel.GetComponent<ChoseLevelPanelMovement>();
 		}
 		
 		if (mainButtonsMovementController == null) {

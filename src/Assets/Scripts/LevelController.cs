@@ -13,7 +13,7 @@ public class LevelController : MonoBehaviour {
 	
 	public GameObject [] levels;
 	
-	private GameObject check; 
+	private GameObject currentPlayer; 
 	
 	private GameObject removeParticle;
 	
@@ -121,12 +121,12 @@ public class LevelController : MonoBehaviour {
 		
 		//instantinate current level
 		
-		foreach(GameObject levelController in levels)
+		foreach(GameObject level in levels)
 		{
 			ilevel++;
 			if(ilevel==currentLevel)
 			{
-			Instantiate(levelController);
+			Instantiate(level);
 			}
 		}
 	}
@@ -147,7 +147,7 @@ public class LevelController : MonoBehaviour {
 			player.transform.position = GameObject.Find("CheckPoint").transform.position + new Vector3(0,1,0);
 		}
 	
-		check = GameObject.FindGameObjectWithTag("Player");
+		currentPlayer = GameObject.FindGameObjectWithTag("Player");
 		
 		if(!pause){
 			PlayerCalculates();
@@ -172,7 +172,7 @@ public class LevelController : MonoBehaviour {
 	
 	void PlayerCalculates(){
 	
-		if(check == null){
+		if(currentPlayer == null){
 		
 			if(increaseOnce){
 				DeathCalculate(1);
